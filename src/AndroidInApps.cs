@@ -69,6 +69,10 @@ public class AndroidInApps : MonoBehaviour
 
     void checkLocks()
     {	
+        for(int i = 2; i <= 25; i++)
+        {
+            GameObject.Find("Level" + i).GetComponent<Button>().interactable = PlayerPrefs.GetInt("TotalLevelsUnlocked") >= i;
+        }
     }
 
 }

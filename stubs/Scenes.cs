@@ -3,6 +3,7 @@
 using System;
 using System.Collections.Generic;
 using UnityEngine;
+using UnityEngine.UI;
 
 public static class Scenes {
 	public const string First = "Boot";
@@ -40,7 +41,7 @@ public static class Scenes {
 	static void LevelSelection () {
 		Canvas ().AddComponent<AndroidInApps> ();
 		At ("Levels", 0, 0);
-		for (int level = 1; level <= 25; level++) At ("Level" + level, 0, 0);
+		for (int level = 1; level <= 25; level++) At ("Level" + level, 0, 0).AddComponent<Button> ();
 	}
 
 	static void MainLevel () {

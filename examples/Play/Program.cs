@@ -5,6 +5,7 @@ using System.Globalization;
 using System.Linq;
 using UnityEngine;
 using UnityEngine.SceneManagement;
+using UnityEngine.UI;
 
 Engine.Start ();
 for (string line; (line = Console.ReadLine ()) != null;) {
@@ -28,7 +29,8 @@ for (string line; (line = Console.ReadLine ()) != null;) {
 static void Show () {
 	Console.WriteLine ("scene: " + Engine.Scene);
 	foreach (GameObject o in Engine.Objects.Where (o => o.activeSelf))
-		Console.WriteLine ("  " + o.name + " at " + o.transform.position + " scale " + o.transform.localScale);
+		Console.WriteLine ("  " + o.name + " at " + o.transform.position + " scale " + o.transform.localScale
+			+ (o.GetComponent<Button> ()?.interactable == false ? " (locked)" : ""));
 	Console.WriteLine ("Time.timeScale: " + Time.timeScale);
 	Console.WriteLine ("PlayerPrefs: " + string.Join (", ", Engine.Prefs.Select (p => p.Key + "=" + p.Value)));
 }
