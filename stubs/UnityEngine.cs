@@ -1,4 +1,4 @@
-// Stand-in for the Unity engine (UnityEngine and UnityEngine.SceneManagement): only the members that src/ calls.
+// Stand-in for the Unity engine (UnityEngine, UnityEngine.SceneManagement and UnityEngine.UI): only the members that src/ calls.
 // The objects live in Engine (stubs/Engine.cs), whose frame loop plays the engine's part.
 using System.Collections.Generic;
 using System.Linq;
