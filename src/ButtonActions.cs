@@ -51,107 +51,107 @@ public class ButtonActions : MonoBehaviour
 
     public void LvlSelNext()
     {   
-        GameObject a = GameObject.Find("Levels");
-        if(a.transform.localPosition.x == 0)
+        GameObject levels = GameObject.Find("Levels");
+        if(levels.transform.localPosition.x == 0)
         {
-            iTween.MoveTo(a, iTween.Hash("x", -1000, "time", .3f, "delay", 0.01f, "islocal", true, "easetype", iTween.EaseType.linear));
+            iTween.MoveTo(levels, iTween.Hash("x", -1000, "time", .3f, "delay", 0.01f, "islocal", true, "easetype", iTween.EaseType.linear));
         }
-        else if(a.transform.localPosition.x == -1000)
+        else if(levels.transform.localPosition.x == -1000)
         {
-            iTween.MoveTo(a, iTween.Hash("x", -2000, "time", .3f, "delay", 0.01f, "islocal", true, "easetype", iTween.EaseType.linear));
+            iTween.MoveTo(levels, iTween.Hash("x", -2000, "time", .3f, "delay", 0.01f, "islocal", true, "easetype", iTween.EaseType.linear));
         }
-        else if(a.transform.localPosition.x == -2000)
+        else if(levels.transform.localPosition.x == -2000)
         {
-            iTween.MoveTo(a, iTween.Hash("x", -3000, "time", .3f, "delay", 0.01f, "islocal", true, "easetype", iTween.EaseType.linear));
+            iTween.MoveTo(levels, iTween.Hash("x", -3000, "time", .3f, "delay", 0.01f, "islocal", true, "easetype", iTween.EaseType.linear));
         }
-        else if(a.transform.localPosition.x == -3000)
+        else if(levels.transform.localPosition.x == -3000)
         {
-            iTween.MoveTo(a, iTween.Hash("x", -4000, "time", .3f, "delay", 0.01f, "islocal", true, "easetype", iTween.EaseType.linear));
+            iTween.MoveTo(levels, iTween.Hash("x", -4000, "time", .3f, "delay", 0.01f, "islocal", true, "easetype", iTween.EaseType.linear));
         }
-        else if(a.transform.localPosition.x == -4000)
+        else if(levels.transform.localPosition.x == -4000)
         {
-            iTween.MoveTo(a, iTween.Hash("x", -5000, "time", .3f, "delay", 0.01f, "islocal", true, "easetype", iTween.EaseType.linear));
+            iTween.MoveTo(levels, iTween.Hash("x", -5000, "time", .3f, "delay", 0.01f, "islocal", true, "easetype", iTween.EaseType.linear));
         }
-        else if(a.transform.localPosition.x == -5000)
+        else if(levels.transform.localPosition.x == -5000)
         {
-            iTween.MoveTo(a, iTween.Hash("x", -6000, "time", .3f, "delay", 0.01f, "islocal", true, "easetype", iTween.EaseType.linear));
+            iTween.MoveTo(levels, iTween.Hash("x", -6000, "time", .3f, "delay", 0.01f, "islocal", true, "easetype", iTween.EaseType.linear));
         }
-        else if(a.transform.localPosition.x == -6000)
+        else if(levels.transform.localPosition.x == -6000)
         {
-            iTween.MoveTo(a, iTween.Hash("x", -7000, "time", .3f, "delay", 0.01f, "islocal", true, "easetype", iTween.EaseType.linear));
+            iTween.MoveTo(levels, iTween.Hash("x", -7000, "time", .3f, "delay", 0.01f, "islocal", true, "easetype", iTween.EaseType.linear));
         }
-        else if(a.transform.localPosition.x == -7000)
+        else if(levels.transform.localPosition.x == -7000)
         {
-            iTween.MoveTo(a, iTween.Hash("x", -8000, "time", .3f, "delay", 0.01f, "islocal", true, "easetype", iTween.EaseType.linear));
+            iTween.MoveTo(levels, iTween.Hash("x", -8000, "time", .3f, "delay", 0.01f, "islocal", true, "easetype", iTween.EaseType.linear));
         }
-        else if(a.transform.localPosition.x == -8000)
+        else if(levels.transform.localPosition.x == -8000)
         {
-            iTween.MoveTo(a, iTween.Hash("x", -9000, "time", .3f, "delay", 0.01f, "islocal", true, "easetype", iTween.EaseType.linear));
+            iTween.MoveTo(levels, iTween.Hash("x", -9000, "time", .3f, "delay", 0.01f, "islocal", true, "easetype", iTween.EaseType.linear));
         }
-        else if(a.transform.localPosition.x == -9000)
+        else if(levels.transform.localPosition.x == -9000)
         {
-            iTween.MoveTo(a, iTween.Hash("x", -10000, "time", .3f, "delay", 0.01f, "islocal", true, "easetype", iTween.EaseType.linear));
+            iTween.MoveTo(levels, iTween.Hash("x", -10000, "time", .3f, "delay", 0.01f, "islocal", true, "easetype", iTween.EaseType.linear));
         }
-        else if(a.transform.localPosition.x == -10000)
+        else if(levels.transform.localPosition.x == -10000)
         {
-            iTween.MoveTo(a, iTween.Hash("x", -11000, "time", .3f, "delay", 0.01f, "islocal", true, "easetype", iTween.EaseType.linear));
+            iTween.MoveTo(levels, iTween.Hash("x", -11000, "time", .3f, "delay", 0.01f, "islocal", true, "easetype", iTween.EaseType.linear));
         }
-        else if(a.transform.localPosition.x == -11000)
+        else if(levels.transform.localPosition.x == -11000)
         {
-            iTween.MoveTo(a, iTween.Hash("x", -12000, "time", .3f, "delay", 0.01f, "islocal", true, "easetype", iTween.EaseType.linear));
+            iTween.MoveTo(levels, iTween.Hash("x", -12000, "time", .3f, "delay", 0.01f, "islocal", true, "easetype", iTween.EaseType.linear));
         }
     }
 
     public void LvlSelPrev()
     {   
-        GameObject a = GameObject.Find("Levels");
-        if(a.transform.localPosition.x == -1000)
+        GameObject levels = GameObject.Find("Levels");
+        if(levels.transform.localPosition.x == -1000)
         {
-            iTween.MoveTo(a, iTween.Hash("x", 0, "time", .3f, "delay", 0.01f, "islocal", true, "easetype", iTween.EaseType.linear));
+            iTween.MoveTo(levels, iTween.Hash("x", 0, "time", .3f, "delay", 0.01f, "islocal", true, "easetype", iTween.EaseType.linear));
         }
-        else if(a.transform.localPosition.x == -2000)
+        else if(levels.transform.localPosition.x == -2000)
         {
-            iTween.MoveTo(a, iTween.Hash("x", -1000, "time", .3f, "delay", 0.01f, "islocal", true, "easetype", iTween.EaseType.linear));
+            iTween.MoveTo(levels, iTween.Hash("x", -1000, "time", .3f, "delay", 0.01f, "islocal", true, "easetype", iTween.EaseType.linear));
         }
-        else if(a.transform.localPosition.x == -3000)
+        else if(levels.transform.localPosition.x == -3000)
         {
-            iTween.MoveTo(a, iTween.Hash("x", -2000, "time", .3f, "delay", 0.01f, "islocal", true, "easetype", iTween.EaseType.linear));
+            iTween.MoveTo(levels, iTween.Hash("x", -2000, "time", .3f, "delay", 0.01f, "islocal", true, "easetype", iTween.EaseType.linear));
         }
-        else if(a.transform.localPosition.x == -4000)
+        else if(levels.transform.localPosition.x == -4000)
         {
-            iTween.MoveTo(a, iTween.Hash("x", -3000, "time", .3f, "delay", 0.01f, "islocal", true, "easetype", iTween.EaseType.linear));
+            iTween.MoveTo(levels, iTween.Hash("x", -3000, "time", .3f, "delay", 0.01f, "islocal", true, "easetype", iTween.EaseType.linear));
         }
-        else if(a.transform.localPosition.x == -5000)
+        else if(levels.transform.localPosition.x == -5000)
         {
-            iTween.MoveTo(a, iTween.Hash("x", -4000, "time", .3f, "delay", 0.01f, "islocal", true, "easetype", iTween.EaseType.linear));
+            iTween.MoveTo(levels, iTween.Hash("x", -4000, "time", .3f, "delay", 0.01f, "islocal", true, "easetype", iTween.EaseType.linear));
         }
-        else if(a.transform.localPosition.x == -6000)
+        else if(levels.transform.localPosition.x == -6000)
         {
-            iTween.MoveTo(a, iTween.Hash("x", -5000, "time", .3f, "delay", 0.01f, "islocal", true, "easetype", iTween.EaseType.linear));
+            iTween.MoveTo(levels, iTween.Hash("x", -5000, "time", .3f, "delay", 0.01f, "islocal", true, "easetype", iTween.EaseType.linear));
         }
-        else if(a.transform.localPosition.x == -7000)
+        else if(levels.transform.localPosition.x == -7000)
         {
-            iTween.MoveTo(a, iTween.Hash("x", -6000, "time", .3f, "delay", 0.01f, "islocal", true, "easetype", iTween.EaseType.linear));
+            iTween.MoveTo(levels, iTween.Hash("x", -6000, "time", .3f, "delay", 0.01f, "islocal", true, "easetype", iTween.EaseType.linear));
         }
-        else if(a.transform.localPosition.x == -8000)
+        else if(levels.transform.localPosition.x == -8000)
         {
-            iTween.MoveTo(a, iTween.Hash("x", -7000, "time", .3f, "delay", 0.01f, "islocal", true, "easetype", iTween.EaseType.linear));
+            iTween.MoveTo(levels, iTween.Hash("x", -7000, "time", .3f, "delay", 0.01f, "islocal", true, "easetype", iTween.EaseType.linear));
         }
-        else if(a.transform.localPosition.x == -9000)
+        else if(levels.transform.localPosition.x == -9000)
         {
-            iTween.MoveTo(a, iTween.Hash("x", -8000, "time", .3f, "delay", 0.01f, "islocal", true, "easetype", iTween.EaseType.linear));
+            iTween.MoveTo(levels, iTween.Hash("x", -8000, "time", .3f, "delay", 0.01f, "islocal", true, "easetype", iTween.EaseType.linear));
         }
-        else if(a.transform.localPosition.x == -10000)
+        else if(levels.transform.localPosition.x == -10000)
         {
-            iTween.MoveTo(a, iTween.Hash("x", -9000, "time", .3f, "delay", 0.01f, "islocal", true, "easetype", iTween.EaseType.linear));
+            iTween.MoveTo(levels, iTween.Hash("x", -9000, "time", .3f, "delay", 0.01f, "islocal", true, "easetype", iTween.EaseType.linear));
         }
-        else if(a.transform.localPosition.x == -11000)
+        else if(levels.transform.localPosition.x == -11000)
         {
-            iTween.MoveTo(a, iTween.Hash("x", -10000, "time", .3f, "delay", 0.01f, "islocal", true, "easetype", iTween.EaseType.linear));
+            iTween.MoveTo(levels, iTween.Hash("x", -10000, "time", .3f, "delay", 0.01f, "islocal", true, "easetype", iTween.EaseType.linear));
         }
-        else if(a.transform.localPosition.x == -12000)
+        else if(levels.transform.localPosition.x == -12000)
         {
-            iTween.MoveTo(a, iTween.Hash("x", -11000, "time", .3f, "delay", 0.01f, "islocal", true, "easetype", iTween.EaseType.linear));
+            iTween.MoveTo(levels, iTween.Hash("x", -11000, "time", .3f, "delay", 0.01f, "islocal", true, "easetype", iTween.EaseType.linear));
         }
     }
 
